@@ -40,6 +40,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			
 			_exp = null;
 			_reward = null;
@@ -60,6 +61,8 @@ namespace HutongGames.PlayMaker.Actions
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				
+				// An empty table has no row to read.
+				if (maxRowValue == 0) {Finish(); return;}
 				// Wraps the index into the row range by whole table lengths. With 5 rows, -1
 				// becomes 4 and 7 becomes 2.
 				while (newIndex < 0 ) {newIndex = newIndex + maxRowValue;}
@@ -68,7 +71,7 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.PlayerLevelParametersRow row = Database.Rows[newIndex];
 				
 				//Get Row Name
-				if (rowName != null && rowName.Value == string.Empty) {
+				if (rowName != null) {
 					rowName.Value = Database.rowNames[newIndex];
 				}
 								

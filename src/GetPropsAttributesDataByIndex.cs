@@ -60,6 +60,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			
 			_NAME = null;
 			_HEALTHVALUE = null;
@@ -84,6 +85,8 @@ namespace HutongGames.PlayMaker.Actions
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				
+				// An empty table has no row to read.
+				if (maxRowValue == 0) {Finish(); return;}
 				// Adds or subtracts the row count until the index lies in 0 to count-1. With 3
 				// rows, -4 becomes 2 and 5 becomes 2.
 				while (newIndex < 0 ) {newIndex = newIndex + maxRowValue;}
@@ -94,7 +97,7 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.PropsAttributesRow row = Database.Rows[newIndex];
 				
 				//Get Row Name
-				if (rowName != null && rowName.Value == string.Empty) {
+				if (rowName != null) {
 					rowName.Value = Database.rowNames[newIndex];
 				}
 								

@@ -40,6 +40,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			
 			_NUMOFRTPROPS = null;
 			_TYPEOFRTPROPS = null;
@@ -59,6 +60,8 @@ namespace HutongGames.PlayMaker.Actions
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				
+				// An empty table has no row to read.
+				if (maxRowValue == 0) {Finish(); return;}
 				// Wraps by whole table lengths. With 4 rows, -1 becomes 3 and 9 becomes 1.
 				while (newIndex < 0 ) {newIndex = newIndex + maxRowValue;}
 				while (newIndex > maxRowValue-1 ) {newIndex = newIndex - maxRowValue;}
@@ -67,7 +70,7 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.PropsLevelSettingRow row = Database.Rows[newIndex];
 				
 				//Get Row Name
-				if (rowName != null && rowName.Value == string.Empty) {
+				if (rowName != null) {
 					rowName.Value = Database.rowNames[newIndex];
 				}
 								

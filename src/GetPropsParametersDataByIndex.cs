@@ -60,6 +60,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			
 			_name = null;
 			_grademin = null;
@@ -84,6 +85,8 @@ namespace HutongGames.PlayMaker.Actions
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				
+				// An empty table has no row to read.
+				if (maxRowValue == 0) {Finish(); return;}
 				// Wraps by whole table lengths. With 6 rows, -2 becomes 4 and 13 becomes 1.
 				while (newIndex < 0 ) {newIndex = newIndex + maxRowValue;}
 				while (newIndex > maxRowValue-1 ) {newIndex = newIndex - maxRowValue;}
@@ -92,7 +95,7 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.PropsParametersRow row = Database.Rows[newIndex];
 				
 				//Get Row Name
-				if (rowName != null && rowName.Value == string.Empty) {
+				if (rowName != null) {
 					rowName.Value = Database.rowNames[newIndex];
 				}
 								

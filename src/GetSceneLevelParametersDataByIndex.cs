@@ -118,6 +118,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			_name = null;
 			_waves = null;
 			_unitsperwave = null;
@@ -144,6 +145,12 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.SceneLevelParameters db = databaseObj.Value.GetComponent<GoogleFu.SceneLevelParameters>();
 				int index = rowIndex.Value;
 				int rowCount = db.Rows.Count;
+				// An empty table has no row to read.
+				if(rowCount == 0)
+				{
+					Finish();
+					return;
+				}
 				// Wraps the index into 0..rowCount-1 by whole table lengths. With 5 rows, -1
 				// becomes 4 and -6 becomes 4.
 				while(index < 0)
@@ -158,9 +165,8 @@ namespace HutongGames.PlayMaker.Actions
 				}
 				GoogleFu.SceneLevelParametersRow r = db.Rows[index];
 				
-				// The row name is written back only when its variable is bound and holds an empty
-				// string, so a name already set is kept.
-				if((rowName != null) && (rowName.Value == string.Empty))
+				// The row name is written back whenever its variable is bound.
+				if(rowName != null)
 				{
 					// rowNames shares its ordering with Rows, so the wrapped index picks the name
 					// of the row just read.

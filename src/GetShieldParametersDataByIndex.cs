@@ -89,6 +89,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			_name = null;
 			_healthmin = null;
 			_healthmax = null;
@@ -109,6 +110,12 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.ShieldParameters db = databaseObj.Value.GetComponent<GoogleFu.ShieldParameters>();
 				int index = rowIndex.Value;
 				int rowCount = db.Rows.Count;
+				// An empty table has no row to read.
+				if(rowCount == 0)
+				{
+					Finish();
+					return;
+				}
 				// Adds the row count until the index is no longer negative. With 4 rows, -1
 				// becomes 3.
 				while(index < 0)
@@ -122,9 +129,8 @@ namespace HutongGames.PlayMaker.Actions
 				}
 				GoogleFu.ShieldParametersRow r = db.Rows[index];
 				
-				// The name is filled in only when its variable is bound and still empty, so a name
-				// chosen earlier stays put.
-				if((rowName != null) && (rowName.Value == string.Empty))
+				// The name is filled in whenever its variable is bound.
+				if(rowName != null)
 				{
 					rowName.Value = db.rowNames[index];
 				}

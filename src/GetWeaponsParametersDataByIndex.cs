@@ -152,6 +152,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			_name = null;
 			_fireratemin = null;
 			_fireratemax = null;
@@ -181,6 +182,12 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.WeaponsParameters db = databaseObj.Value.GetComponent<GoogleFu.WeaponsParameters>();
 				int index = rowIndex.Value;
 				int rowCount = db.Rows.Count;
+				// An empty table has no row to read.
+				if(rowCount == 0)
+				{
+					Finish();
+					return;
+				}
 				// Wraps negative indices upward by the table length. With 6 rows, -2 becomes 4.
 				while(index < 0)
 				{
@@ -193,9 +200,8 @@ namespace HutongGames.PlayMaker.Actions
 				}
 				GoogleFu.WeaponsParametersRow r = db.Rows[index];
 				
-				// The name is written only into a bound, empty variable, so a name already present
-				// is never overwritten.
-				if((rowName != null) && (rowName.Value == string.Empty))
+				// The name is written whenever its variable is bound.
+				if(rowName != null)
 				{
 					rowName.Value = db.rowNames[index];
 				}

@@ -82,6 +82,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			databaseObj = null;
 			rowIndex = null;
+			rowName = null;
 			_name = null;
 			_speed = null;
 			_attack = null;
@@ -100,6 +101,12 @@ namespace HutongGames.PlayMaker.Actions
 				GoogleFu.ZombieParameters db = databaseObj.Value.GetComponent<GoogleFu.ZombieParameters>();
 				int index = rowIndex.Value;
 				int rowCount = db.Rows.Count;
+				// An empty table has no row to read.
+				if(rowCount == 0)
+				{
+					Finish();
+					return;
+				}
 				// Negative indices count back from the end. With 3 rows, -1 becomes 2.
 				while(index < 0)
 				{
@@ -112,8 +119,8 @@ namespace HutongGames.PlayMaker.Actions
 				}
 				GoogleFu.ZombieParametersRow r = db.Rows[index];
 				
-				// The row name is filled in only when its variable is bound and empty.
-				if((rowName != null) && (rowName.Value == string.Empty))
+				// The row name is filled in whenever its variable is bound.
+				if(rowName != null)
 				{
 					rowName.Value = db.rowNames[index];
 				}

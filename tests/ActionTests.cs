@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
 using UnityEngine;
@@ -122,7 +123,8 @@ public class ActionTests
 	public void DataByIndexReadsTheRowAndItsName(string table)
 	{
 		GameObject database = Database(table, out IList rows);
-		FsmString rowName = new FsmString();
+		// Holds the name of the row that an earlier run read.
+		FsmString rowName = new FsmString { Value = "ROW0" };
 		FsmStateAction read = Enter("Get" + table + "DataByIndex", database, action =>
 		{
 			Set(action, "rowIndex", new FsmInt { Value = 2 });
@@ -150,20 +152,27 @@ public class ActionTests
 		Assert.Equal("ROW" + wrapped, rowName.Value);
 	}
 
+	[Theory]
+	[InlineData("PlayerLevelParameters")]
+	[MemberData(nameof(Tables))]
+	public void DataByIndexOnAnEmptyTableReadsNothingAndFinishes(string table)
+	{
+		GameObject database = Database(table, out IList rows);
+		rows.Clear();
+		FsmString rowName = new FsmString();
+		Task entering = Task.Run(() => Enter("Get" + table + "DataByIndex", database, action =>
+		{
+			Set(action, "rowIndex", new FsmInt { Value = 1 });
+			Set(action, "rowName", rowName);
+		}));
+		Assert.True(entering.Wait(TimeSpan.FromSeconds(5)));
+		Assert.Equal(string.Empty, rowName.Value);
+	}
+
 	[Fact]
-	public void DataByIndexWritesTheRowNameOnlyWhenBoundAndEmpty()
+	public void DataByIndexWithNoRowNameStillReads()
 	{
 		GameObject database = Database("ZombieParameters", out IList rows);
-		FsmString rowName = new FsmString { Value = "CHOSEN" };
-		FsmStateAction kept = Enter("GetZombieParametersDataByIndex", database, action =>
-		{
-			Set(action, "rowIndex", new FsmInt { Value = 0 });
-			Set(action, "rowName", rowName);
-			BindOutputs(action);
-		});
-		Assert.Equal("CHOSEN", rowName.Value);
-		AssertRead(kept, rows[0]);
-
 		FsmStateAction unbound = Enter("GetZombieParametersDataByIndex", database, action =>
 		{
 			Set(action, "rowIndex", new FsmInt { Value = 0 });
