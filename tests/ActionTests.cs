@@ -155,7 +155,7 @@ public class ActionTests
 	[Theory]
 	[InlineData("PlayerLevelParameters")]
 	[MemberData(nameof(Tables))]
-	public void DataByIndexOnAnEmptyTableReadsNothingAndFinishes(string table)
+	public async Task DataByIndexOnAnEmptyTableReadsNothingAndFinishes(string table)
 	{
 		GameObject database = Database(table, out IList rows);
 		rows.Clear();
@@ -165,7 +165,8 @@ public class ActionTests
 			Set(action, "rowIndex", new FsmInt { Value = 1 });
 			Set(action, "rowName", rowName);
 		}));
-		Assert.True(entering.Wait(TimeSpan.FromSeconds(5)));
+		Assert.Same(entering, await Task.WhenAny(entering, Task.Delay(TimeSpan.FromSeconds(5))));
+		await entering;
 		Assert.Equal(string.Empty, rowName.Value);
 	}
 
