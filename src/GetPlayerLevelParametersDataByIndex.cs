@@ -57,7 +57,7 @@ namespace HutongGames.PlayMaker.Actions
 			{
 				GoogleFu.PlayerLevelParameters Database = databaseObj.Value.GetComponent<GoogleFu.PlayerLevelParameters>();
 				
-				int newIndex = (int)rowIndex.Value;
+				int newIndex = rowIndex.Value;
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				

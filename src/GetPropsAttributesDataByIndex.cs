@@ -81,7 +81,7 @@ namespace HutongGames.PlayMaker.Actions
 			{
 				GoogleFu.PropsAttributes Database = databaseObj.Value.GetComponent<GoogleFu.PropsAttributes>();
 				
-				int newIndex = (int)rowIndex.Value;
+				int newIndex = rowIndex.Value;
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				

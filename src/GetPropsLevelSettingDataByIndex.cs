@@ -56,7 +56,7 @@ namespace HutongGames.PlayMaker.Actions
 			{
 				GoogleFu.PropsLevelSetting Database = databaseObj.Value.GetComponent<GoogleFu.PropsLevelSetting>();
 				
-				int newIndex = (int)rowIndex.Value;
+				int newIndex = rowIndex.Value;
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				

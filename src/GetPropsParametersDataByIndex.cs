@@ -81,7 +81,7 @@ namespace HutongGames.PlayMaker.Actions
 			{
 				GoogleFu.PropsParameters Database = databaseObj.Value.GetComponent<GoogleFu.PropsParameters>();
 				
-				int newIndex = (int)rowIndex.Value;
+				int newIndex = rowIndex.Value;
 				
 				//Correct Row Index if it is out of range
 				int maxRowValue = Database.Rows.Count;				
